@@ -1,0 +1,10 @@
+using System.Windows;
+
+public interface IAttachable
+{
+    DependencyObject GetAttachedObject();
+
+    void Attach(DependencyObject dependencyObject);
+
+    void Detach();
+}

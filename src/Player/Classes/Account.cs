@@ -1,0 +1,7 @@
+namespace torvizo_player.Classes
+{
+	public sealed class Account
+	{
+		public string Name { get; set; }
+	}
+}
