@@ -69,7 +69,7 @@ public sealed class RelayCommand<T>
     public bool
         CanExecute(
             object
-                parameter) => !(canExecute != null) || canExecute.Invoke(
+                parameter) => canExecute == null || canExecute.Invoke(
             (T)parameter
         );
 
