@@ -789,24 +789,19 @@ internal sealed class ResourceStrings
          ==
          null)
         {
-            ResourceManager
-                manager
-                    =
-                    new
-                        ResourceManager
-                        (
-                            StringDecoder.GetString(
-                                -1406567124
-                            ),
-                            typeof
-                            (
-                                ResourceStrings
-                            )
-                           .Assembly);
-
             resourceManager
                 =
-                manager;
+                new
+                    ResourceManager
+                    (
+                        StringDecoder.GetString(
+                            -1406567124
+                        ),
+                        typeof
+                        (
+                            ResourceStrings
+                        )
+                       .Assembly);
         }
 
         return resourceManager;

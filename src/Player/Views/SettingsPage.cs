@@ -203,8 +203,7 @@ namespace Player.Views
 		{
 			InfoDialog infoDialog = new InfoDialog();
 			infoDialog.SetMessage("Settings");
-			InfoDialog dialog = infoDialog;
-			AppHost.ShowDialog(dialog);
+			AppHost.ShowDialog(infoDialog);
 		}
 
 		private void LoadSettings()

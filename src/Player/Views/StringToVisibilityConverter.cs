@@ -19,10 +19,9 @@ namespace Player.Views
 		public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
 			string text = value as string;
-			string text2 = text;
-			if (text2 != null)
+			if (text != null)
 			{
-				return (!text2.IsNullOrEmpty()) ? Visibility.Visible : Visibility.Collapsed;
+				return !text.IsNullOrEmpty() ? Visibility.Visible : Visibility.Collapsed;
 			}
 			return Visibility.Collapsed;
 		}
