@@ -245,32 +245,32 @@ namespace Player.Views
 		/// </summary>
 		private void OnBrowseRecordingsClick(object sender, RoutedEventArgs e)
 		{
-			string text = this.RecLocation;
-			if (text.IsNullOrEmpty())
+			string folder = this.RecLocation;
+			if (folder.IsNullOrEmpty())
 			{
-				text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\TORVIZO_TV";
+				folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\TORVIZO_TV";
 			}
 			try
 			{
 				// The path is stored before CreateDirectory, so it stays saved even if creating
 				// the folder throws.
-				if (!Directory.Exists(text))
+				if (!Directory.Exists(folder))
 				{
-					AppHost.Settings.Instance.RecordingLocation = text;
-					Directory.CreateDirectory(text);
+					AppHost.Settings.Instance.RecordingLocation = folder;
+					Directory.CreateDirectory(folder);
 				}
 			}
 			catch
 			{
 				// Any failure in the check or creation falls back to the default folder name; that
 				// fallback is not created here.
-				text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\TORVIZO_TV";
+				folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\TORVIZO_TV";
 			}
 			VistaFolderBrowserDialog vistaFolderBrowserDialog = new VistaFolderBrowserDialog
 			{
 				Description = "Please select a folder.",
 				UseDescriptionForTitle = true,
-				SelectedPath = text
+				SelectedPath = folder
 			};
 			// ShowDialog returns a nullable bool; only an explicit true takes the chosen folder,
 			// and it is written both through the property and directly to settings.
@@ -288,28 +288,28 @@ namespace Player.Views
 		/// </summary>
 		private void OnBrowseSnapshotsClick(object sender, RoutedEventArgs e)
 		{
-			string text = this.PicturesLocation;
-			if (text.IsNullOrEmpty())
+			string folder = this.PicturesLocation;
+			if (folder.IsNullOrEmpty())
 			{
-				text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\LiveTV_pic";
+				folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\LiveTV_pic";
 			}
 			try
 			{
-				if (!Directory.Exists(text))
+				if (!Directory.Exists(folder))
 				{
-					AppHost.Settings.Instance.SnapshotsLocation = text;
-					Directory.CreateDirectory(text);
+					AppHost.Settings.Instance.SnapshotsLocation = folder;
+					Directory.CreateDirectory(folder);
 				}
 			}
 			catch
 			{
-				text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\TORVIZO_TV";
+				folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\TORVIZO_TV";
 			}
 			VistaFolderBrowserDialog vistaFolderBrowserDialog = new VistaFolderBrowserDialog
 			{
 				Description = "Please select a folder.",
 				UseDescriptionForTitle = true,
-				SelectedPath = text
+				SelectedPath = folder
 			};
 			if (vistaFolderBrowserDialog.ShowDialog(Application.Current.MainWindow).Value)
 			{
