@@ -323,7 +323,7 @@ namespace Player.Views
 		/// Copies nothing; the event is checked for null so raising with no subscribers does
 		/// nothing.
 		/// </summary>
-		protected void RaisePropertyChanged(string propertyName)
+		private void RaisePropertyChanged(string propertyName)
 		{
 			if (this.PropertyChanged != null)
 			{
